@@ -6,7 +6,7 @@ namespace Store {
         /// <summary>
         /// Extends the base builder with Google Play settings before returning it.
         /// </summary>
-        protected virtual ConfigurationBuilder GetConfigurationBuilder()
+        protected override ConfigurationBuilder GetConfigurationBuilder()
         {
             var configurationBuilder = base.GetConfigurationBuilder();
             // Google Play receipt checks use this public key; it is set to an empty string here.

@@ -1,0 +1,4 @@
+public enum LevelId {
+	Menu,
+	Level1
+}

@@ -1,0 +1,6 @@
+namespace Store {
+	public enum InAppProduct {
+		NoAds,
+		Coins
+	}
+}
