@@ -37,10 +37,11 @@ public static class Scene {
 	}
 
 	public static void Drag(Component draggable, Vector3 to) {
-		draggable.GetComponent<tk2dUIItem>().Press();
+		tk2dUIItem item = draggable.GetComponent<tk2dUIItem>();
+		item.Press();
 		draggable.transform.position = to;
 		Engine.Run(1f / 60f);
-		draggable.GetComponent<tk2dUIItem>().Release();
+		item.Release();
 	}
 }
 
