@@ -23,8 +23,7 @@ namespace Common.Utils.Encryption {
 			byte[] encryptedTextBytes = memoryStream.ToArray();
 			memoryStream.Close();
 			cryptoStream.Close();
-			string base64EncripText = Convert.ToBase64String(encryptedTextBytes, 0, encryptedTextBytes.Length);
-			return base64EncripText;
+			return Convert.ToBase64String(encryptedTextBytes, 0, encryptedTextBytes.Length);
 		}
 
 		public string DecryptString(string cipherText) {
